@@ -1,0 +1,11 @@
+namespace Westwind.WebConnection.WebControls
+{
+    /// <summary>
+    /// Layout direction for the captcha output.
+    /// </summary>
+    public enum CaptchaRenderDirection
+    {
+        Horizontal,
+        Vertical
+    }
+}
