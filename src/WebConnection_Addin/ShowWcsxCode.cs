@@ -37,17 +37,23 @@ namespace WebConnection_Addin
         /// on every menu refresh.
         /// </summary>
         internal DTE2 DTE;
+
+        /// <summary>
+        /// True when the class opens in the program associated with it instead of in Visual Studio.
+        /// </summary>
+        private readonly bool external;
         
         /// <summary>
-        /// Registers the command and sets its initial state; a null package throws
+        /// Registers the command under commandId and sets its initial state; a null package throws
         /// ArgumentNullException before any service is queried.
         /// </summary>
-        private ShowWcsxCode(Microsoft.VisualStudio.Shell.Package package)
+        internal ShowWcsxCode(Microsoft.VisualStudio.Shell.Package package, int commandId = CommandId, bool external = false)
         {
             if (package == null)
                 throw new ArgumentNullException("package");
 
             this.package = package;
+            this.external = external;
 
             this.DTE = ViewInBrowserPackage.DTE;
 
@@ -56,7 +62,7 @@ namespace WebConnection_Addin
             OleMenuCommandService commandService = this.ServiceProvider.GetService(typeof(IMenuCommandService)) as OleMenuCommandService;
             if (commandService != null)
             {
-                var menuCommandID = new CommandID(CommandSet, CommandId);
+                var menuCommandID = new CommandID(CommandSet, commandId);
                 var menuItem = new OleMenuCommand(this.MenuItemCallback, menuCommandID);
                 menuItem.BeforeQueryStatus += menuCommand_BeforeQueryStatus;
                 commandService.AddCommand(menuItem);
@@ -138,8 +144,8 @@ namespace WebConnection_Addin
 
             // Initialize runs on every click, not just when the object is first created.
             this.Fox.Initialize();
-            // Opens the class behind the active document; false is passed through as given.
-            this.Fox.LoadActiveDocumentClass(false);
+            // Opens the class behind the active document, externally for ShowWcsxCodeExternal.
+            this.Fox.LoadActiveDocumentClass(this.external);
 
         }
         public WebConnectionAddin.FoxProInterop Fox { get; set; }
