@@ -105,7 +105,7 @@ namespace VisualStudio
         {
             MenuCommand command = Commands.FindCommand(id);
             if (command != null)
-                command.OleStatus.ToString();
+                _ = command.OleStatus; // reading the status runs the command's BeforeQueryStatus
             return command;
         }
     }
