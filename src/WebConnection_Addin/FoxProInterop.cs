@@ -67,7 +67,7 @@ namespace WebConnectionAddin
             _DocumentPath = doc.FullName;
             _DocumentText = new vsAddInHelper(_DTE, _Package).GetDocumentText();
 
-            ProjectItem webConfig = doc.ProjectItem.ContainingProject.ProjectItems.Item("web.config");
+            ProjectItem webConfig = new vsAddInHelper(_DTE, _Package).GetProjectItem("web.config");
             if (webConfig == null)
                 return;
 

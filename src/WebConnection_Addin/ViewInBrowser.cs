@@ -95,7 +95,7 @@ namespace WebConnection_Addin
                     {
                         // Returning here leaves the command hidden and disabled, as it was reset
                         // above.
-                        if (DTE.ActiveDocument.ProjectItem.ContainingProject.ProjectItems.Item("web.config") == null)
+                        if (vsh.GetProjectItem("web.config") == null)
                             return;
 
                         command.Visible = true;

@@ -41,7 +41,16 @@ namespace VisualStudio
             if (member == null)
                 return new ReturnMessage(new NotImplementedException(call.TypeName + "." + call.MethodName), call);
 
-            object result = member.Invoke(_Target, call.Args);
+            object result;
+            try
+            {
+                result = member.Invoke(_Target, call.Args);
+            }
+            catch (TargetInvocationException e)
+            {
+                // The caller gets the member's own exception, as it gets a COM object's error.
+                return new ReturnMessage(e.InnerException, call);
+            }
             return new ReturnMessage(Wrap(result, ((MethodInfo)call.MethodBase).ReturnType), null, 0, call.LogicalCallContext, call);
         }
 

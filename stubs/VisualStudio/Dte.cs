@@ -73,7 +73,9 @@ namespace VisualStudio
         public OpenDocument(string path, ProjectFolder project)
         {
             FullName = path;
-            ProjectItem = new ProjectFile(path, project);
+            // A file outside the project's folder belongs to no project.
+            if (path.StartsWith(project.Folder + Path.DirectorySeparatorChar))
+                ProjectItem = new ProjectFile(path, project);
             _Text = File.ReadAllText(path);
         }
 
@@ -116,11 +118,11 @@ namespace VisualStudio
     /// </summary>
     public class ProjectFolder
     {
-        private readonly string _Folder;
+        internal readonly string Folder;
 
         public ProjectFolder(string folder)
         {
-            _Folder = folder;
+            Folder = folder;
         }
 
         public object ProjectItems
@@ -129,12 +131,15 @@ namespace VisualStudio
         }
 
         /// <summary>
-        /// The file of the folder with that name, in any case; null when there is none.
+        /// The file of the folder with that name, in any case; like Visual Studio, it throws
+        /// ArgumentException when there is none.
         /// </summary>
         public object Item(object index)
         {
-            string path = Directory.GetFiles(_Folder).FirstOrDefault(file => string.Equals(Path.GetFileName(file), (string)index, StringComparison.OrdinalIgnoreCase));
-            return path == null ? null : new ProjectFile(path, this);
+            string path = Directory.GetFiles(Folder).FirstOrDefault(file => string.Equals(Path.GetFileName(file), (string)index, StringComparison.OrdinalIgnoreCase));
+            if (path == null)
+                throw new ArgumentException("The parameter is incorrect.", "index");
+            return new ProjectFile(path, this);
         }
     }
 

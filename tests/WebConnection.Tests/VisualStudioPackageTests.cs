@@ -39,6 +39,7 @@ namespace WebConnection.Tests
             Root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             string web = Path.Combine(Root, "Web");
             Directory.CreateDirectory(Path.Combine(Root, "FoxPro"));
+            Directory.CreateDirectory(web);
             Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(web, pagePath)));
             if (webConfig != null)
                 File.WriteAllText(Path.Combine(web, "web.config"), webConfig);
@@ -79,6 +80,10 @@ namespace WebConnection.Tests
             Assert.True(Command(0x0100).Visible && Command(0x0100).Enabled);
 
             Open(null, "page.html", "<body>Hello</body>");
+            Assert.False(Command(0x0100).Visible || Command(0x0100).Enabled);
+
+            // A file outside the project's folder belongs to no project.
+            Open(WebConfig, "../page.html", "<body>Hello</body>");
             Assert.False(Command(0x0100).Visible || Command(0x0100).Enabled);
         }
 
@@ -123,12 +128,15 @@ namespace WebConnection.Tests
         }
 
         [Fact]
-        public void LoadActiveDocumentClassTakesSourceFileAndFailsForAMissingPrg()
+        public void LoadActiveDocumentClassTakesSourceFileAndFailsForAMissingPrgOrWebConfig()
         {
             Open(WebConfig, "control.ascx", "<ww:wwWebUserControl runat=\"server\" SourceFile=\"Default_page.prg\" />");
             Assert.True(InitializedFox().LoadActiveDocumentClass(false));
 
             Open(WebConfig, "Default.aspx", "<%@ Page %><ww:wwWebPage runat=\"server\" GeneratedSourceFile=\"missing.prg\" />");
+            Assert.False(InitializedFox().LoadActiveDocumentClass(false));
+
+            Open(null, "Default.aspx", TemplatePage);
             Assert.False(InitializedFox().LoadActiveDocumentClass(false));
         }
 

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using System.Runtime.CompilerServices;
 using WebControlsExample;
 using Xunit;
@@ -50,10 +49,10 @@ namespace WebConnection.Tests
         }
 
         [Fact]
-        public void PageTagsRenderOnlyANulOrALineBreak()
+        public void PageTagsRenderNothingOrALineBreak()
         {
-            Assert.Equal("\0", Program.Render(Example, "BasePage.aspx"));
-            Assert.Equal(1, DefaultPage.Count(c => c == '\0'));
+            Assert.Equal("", Program.Render(Example, "BasePage.aspx"));
+            Assert.DoesNotContain("\0", DefaultPage);
             Assert.DoesNotContain("GeneratedSourceFile", DefaultPage);
             Assert.Contains("<p>\r\n</p>", DefaultPage);
         }

@@ -1,3 +1,4 @@
+using System;
 using EnvDTE;
 using EnvDTE80;
 using Microsoft.VisualStudio.Shell;
@@ -40,6 +41,27 @@ namespace Westwind.Tools.Addins
                 return null;
 
             return textDoc.StartPoint.CreateEditPoint().GetText(textDoc.EndPoint);
+        }
+
+        /// <summary>
+        /// Returns the item with that name in the active document's project, or null when no
+        /// document is open, it belongs to no project, or the project has no such item.
+        /// </summary>
+        public ProjectItem GetProjectItem(string name)
+        {
+            Document doc = _DTE.ActiveDocument;
+            if (doc == null || doc.ProjectItem == null)
+                return null;
+
+            try
+            {
+                return doc.ProjectItem.ContainingProject.ProjectItems.Item(name);
+            }
+            catch (ArgumentException)
+            {
+                // ProjectItems.Item throws for a name it does not hold.
+                return null;
+            }
         }
     }
 }

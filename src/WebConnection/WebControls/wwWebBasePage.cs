@@ -141,7 +141,6 @@ namespace Westwind.WebConnection.WebControls
 		protected override void Render(HtmlTextWriter writer)
 		{
 			// nothing here...
-			writer.Write( '\0'  );
 		}
 
 	} // END CLASS 

@@ -83,12 +83,11 @@ namespace Westwind.WebConnection.WebControls
 		[Browsable(false)]
 		public override string Value
 		{
-			// Value is overridden to use its own field, so reads and writes here bypass
-			// HiddenField's own storage of the value. It is also hidden from the grid.
-			get { return _Value; }
-			set { _Value = value; }
+			// Value is overridden only to hide it from the grid; HiddenField keeps it in view
+			// state, which its post data is compared with.
+			get { return base.Value; }
+			set { base.Value = value; }
 		}
-		private string _Value = "";  
 
     
   	} // END CONTROL

@@ -141,8 +141,6 @@ namespace Westwind.WebConnection.WebControls
         /// </summary>
         protected override void Render(HtmlTextWriter writer)
         {
-            // Writes a single NUL character in place of any HTML.
-            writer.Write('\0');
         }
     }
 }
