@@ -64,10 +64,11 @@ namespace WebConnectionAddin
             if (doc == null)
                 return;
 
+            vsAddInHelper vsh = new vsAddInHelper(_DTE, _Package);
             _DocumentPath = doc.FullName;
-            _DocumentText = new vsAddInHelper(_DTE, _Package).GetDocumentText();
+            _DocumentText = vsh.GetDocumentText();
 
-            ProjectItem webConfig = new vsAddInHelper(_DTE, _Package).GetProjectItem("web.config");
+            ProjectItem webConfig = vsh.GetProjectItem("web.config");
             if (webConfig == null)
                 return;
 
