@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
 using Microsoft.VisualStudio.Shell;
@@ -141,9 +140,6 @@ namespace WebConnection_Addin
         /// <param name="e">Event args.</param>
         private void MenuItemCallback(object sender, EventArgs e)
         {
-            // msg is built but not used below.
-            string msg = string.Format(CultureInfo.CurrentCulture, "Inside {0}.MenuItemCallback()", this.GetType().FullName);
-
             if (this.Fox == null)
                 this.Fox = new FoxProInterop(DTE, package);
 

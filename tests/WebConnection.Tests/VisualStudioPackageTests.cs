@@ -13,8 +13,8 @@ using Xunit;
 namespace WebConnection.Tests
 {
     /// <summary>
-    /// The package as the stand-in Visual Studio loads it, over web projects made for each test
-    /// (J7 to J10). One Visual Studio runs for all: the package keeps the first DTE it is given.
+    /// The package as the stand-in Visual Studio loads it, over web projects made for each test.
+    /// One Visual Studio runs for all: the package keeps the first DTE it is given.
     /// </summary>
     public class VisualStudioPackageTests
     {

@@ -11,8 +11,8 @@ using Xunit;
 namespace WebConnection.Tests
 {
     /// <summary>
-    /// The controls at design time: image Urls mapped through the designer (J5) and the
-    /// toolbox registration (J6).
+    /// The controls at design time: image Urls mapped through the designer and the
+    /// toolbox registration.
     /// </summary>
     public class WebControlsDesignTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace WebConnection.Tests
 {
     /// <summary>
-    /// The example's pages as ASP.NET parses and renders them, hosted in-process (J1 to J4).
+    /// The example's pages as ASP.NET parses and renders them, hosted in-process.
     /// </summary>
     public class WebControlsRenderTests
     {
